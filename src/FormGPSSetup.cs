@@ -41,12 +41,12 @@ namespace PELDAVIA
         /// <summary>
         /// コマンド送信完了
         /// </summary>
-        private const string COMMAND_END = "$PMTK001,184,3*3D";
+        internal const string COMMAND_END = "$PMTK001,184,3*3D";
 
         /// <summary>
         /// リトライを要求されたときのコマンド
         /// </summary>
-        private const string COMMAND_RETRY = "$PMTK010,002*2D";
+        internal const string COMMAND_RETRY = "$PMTK010,002*2D";
 
         #endregion
 

@@ -480,7 +480,7 @@ namespace PELDAVIA
 
                 _ColumnIndex = columnIndex;
 
-                if (_ColumnIndex == 2)
+                if (_ColumnIndex == 3)
                 {
                     _EmptyString = "---.---";
                 }

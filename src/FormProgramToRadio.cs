@@ -455,9 +455,12 @@ namespace PELDAVIA
         private SerialStatus wait()
         {
             // The wait ends on a reply, on a cancel, or after Timeout. Only a pending cancellation
-            // makes this return Cancel. A timeout still returns Success, so callers judge the
-            // outcome by _status.
-            _waitEvent.WaitOne(YCE16Utility.Timeout, false);
+            // makes this return Cancel. A timeout sets _status to TimeOut but still returns
+            // Success, so callers judge the outcome by _status.
+            if (!_waitEvent.WaitOne(YCE16Utility.Timeout, false))
+            {
+                _status = SerialStatus.TimeOut;
+            }
 
             // キャンセルボタンが押された場合
             if (backgroundWorkerProgramToRadio.CancellationPending)

@@ -103,4 +103,34 @@ namespace PELDAVIA
             return iRet;
         }
     }
+
+    /// <summary>
+    /// GPS time setup: display, offset and format, each a stored value.
+    /// </summary>
+    internal class GPSTimeSetupData
+    {
+        internal int Display { get; set; }
+        internal int Offset { get; set; }
+        internal int Format { get; set; }
+    }
+
+    /// <summary>
+    /// The usable frequency bands.
+    /// </summary>
+    internal class UsableFrequencyBandData
+    {
+        internal bool CommunicationBand { get; set; }
+        internal bool WeatherCHBand { get; set; }
+    }
+
+    /// <summary>
+    /// One weather channel: its number, six-digit frequency, tag name and scan memory flag.
+    /// </summary>
+    internal class WeatherChannelData
+    {
+        internal int Address { get; set; }
+        internal string Frequency { get; set; }
+        internal string TagName { get; set; }
+        internal byte SCANMemory { get; set; }
+    }
 }
