@@ -458,10 +458,16 @@ namespace PELDAVIA
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // MarginBounds is in hundredths of an inch. Drawing in points, with the bounds turned
+            // into points, puts the lines in the same place whatever unit the printer's graphics
+            // takes by default (Mono's takes points).
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            float left = e.MarginBounds.Left * 0.72F;
+            float bottom = e.MarginBounds.Bottom * 0.72F;
             using (Font font = new Font(FontFamily.GenericMonospace, 9F))
             {
                 float lineHeight = font.GetHeight(e.Graphics);
-                float y = e.MarginBounds.Top;
+                float y = e.MarginBounds.Top * 0.72F;
                 // At least one line goes on every page, so printing always ends.
                 do
                 {
@@ -469,10 +475,10 @@ namespace PELDAVIA
                     {
                         break;
                     }
-                    e.Graphics.DrawString(_printLines[_printLineIndex], font, Brushes.Black, e.MarginBounds.Left, y);
+                    e.Graphics.DrawString(_printLines[_printLineIndex], font, Brushes.Black, left, y);
                     _printLineIndex++;
                     y += lineHeight;
-                } while (y + lineHeight <= e.MarginBounds.Bottom);
+                } while (y + lineHeight <= bottom);
             }
             e.HasMorePages = _printLineIndex < _printLines.Count;
         }
