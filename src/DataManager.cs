@@ -199,7 +199,8 @@ namespace PELDAVIA
         }
 
         /// <summary>
-        /// Stores a value of the type GetData gives for that ID.
+        /// Stores a value of the type GetData gives for that ID (a setting; the memory book is
+        /// written with SetMemoryBookData).
         /// </summary>
         internal void SetData(DataManagerID id, object value)
         {
@@ -219,19 +220,6 @@ namespace PELDAVIA
                     break;
                 case DataManagerID.PriorityFrequency:
                     writeFrequency(f[0].Address, (string)value);
-                    break;
-                case DataManagerID.MemoryBook:
-                    foreach (MemoryBookData data in (List<MemoryBookData>)value)
-                    {
-                        writeMemoryBook(data);
-                    }
-                    break;
-                case DataManagerID.WeatherChannel:
-                    List<WeatherChannelData> channels = (List<WeatherChannelData>)value;
-                    for (int i = 0; i < channels.Count; i++)
-                    {
-                        writeWeatherChannel(i, channels[i]);
-                    }
                     break;
                 default:
                     write(f[0], (int)value);
@@ -510,16 +498,6 @@ namespace PELDAVIA
                 SCANMemory = BinaryData[a + 4],
                 TagName = readTagName(a + 5),
             };
-        }
-
-        private void writeWeatherChannel(int index, WeatherChannelData data)
-        {
-            int a = slotAddress(DataManagerID.WeatherChannel, index);
-            clear(a, SlotSize);
-            BinaryData[a] = (byte)data.Address;
-            writeFrequency(a + 1, data.Frequency);
-            BinaryData[a + 4] = data.SCANMemory;
-            writeTagName(a + 5, data.TagName);
         }
 
         #endregion

@@ -71,6 +71,8 @@ namespace PELDAVIA
                 _port = new SerialPort(portName, 9600, Parity.None, 8, StopBits.One);
                 _port.ReadTimeout = 100;
                 _port.Open();
+                // Replies left unread by an earlier session must not answer this one's commands.
+                _port.DiscardInBuffer();
             }
             catch
             {

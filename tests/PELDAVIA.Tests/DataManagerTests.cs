@@ -66,7 +66,7 @@ namespace PELDAVIA.Tests
         }
 
         [Fact]
-        public void MemoryBookEntryAndWeatherChannelLandInTheirSlots()
+        public void MemoryBookEntryAndWeatherChannelHaveTheirOwnSlots()
         {
             DataManager dm = factory();
             MemoryBookData data = entry(5, 2, 7);
@@ -80,8 +80,9 @@ namespace PELDAVIA.Tests
 
             var channels = (List<WeatherChannelData>)dm.GetData(ID.WeatherChannel);
             Assert.Equal(new object[] { 1, "162550" }, new object[] { channels[0].Address, channels[0].Frequency });
-            channels[2].Frequency = "162400";
-            assertChanges(dm, () => dm.SetData(ID.WeatherChannel, channels), 0x10A3);
+            dm.SetMemory(0x10A1, new byte[] { 0x16, 0x24, 0x00 });
+            channels = (List<WeatherChannelData>)dm.GetData(ID.WeatherChannel);
+            Assert.Equal(new object[] { 3, "162400", "162425" }, new object[] { channels[2].Address, channels[2].Frequency, channels[3].Frequency });
         }
 
         [Fact]
