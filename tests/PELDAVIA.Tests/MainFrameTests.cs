@@ -234,19 +234,35 @@ namespace PELDAVIA.Tests
             }
         }
 
+        /// <summary>
+        /// Prints on the printer stand-in (CUPS with cups-pdf, the default printer) and reads the
+        /// PDF back: every line of PrintFormat's text is there, in order, over several pages.
+        /// </summary>
         [Fact]
         public void PrintCarriesEveryLineInOrderOverSeveralPages()
         {
-            var document = (PrintDocument)Ui.Call(_frame, "createPrintDocument");
-            var ends = new List<int>();
-            document.PrintPage += (sender, e) => ends.Add((int)Ui.Field(_frame, "_printLineIndex"));
-            document.PrintController = new PreviewPrintController();
-            document.Print();
-            var expected = string.Join("", PrintFormat.GetPrintingText()).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-            Assert.Equal(expected.Take(expected.Length - 1), (List<string>)Ui.Field(_frame, "_printLines"));
-            Assert.True(ends.Count > 1);
-            Assert.Equal(expected.Length - 1, ends.Last());
-            Assert.Equal(ends.OrderBy(n => n).Distinct(), ends);
+            var folder = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (var document = (PrintDocument)Ui.Call(_frame, "createPrintDocument"))
+            {
+                document.Print();
+            }
+            FileInfo pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                pdf = folder.Exists ? folder.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime > start && f.Length > 0) : null;
+            }
+            Assert.NotNull(pdf);
+            System.Threading.Thread.Sleep(1000);
+            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf.FullName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd().Replace("\uFB00", "ff");
+            pdf.Delete();
+            Func<string, string> words = line => string.Join(" ", line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            var printed = text.Split('\n', '\f').Select(words).Where(line => line.Length > 0).ToList();
+            var expected = string.Join("", PrintFormat.GetPrintingText()).Split(new[] { Environment.NewLine }, StringSplitOptions.None).Select(words).Where(line => line.Length > 0).ToList();
+            Assert.Equal(expected, printed);
+            Assert.True(text.Count(c => c == '\f') > 1);
         }
     }
 }
