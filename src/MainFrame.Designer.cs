@@ -32,7 +32,6 @@ namespace PELDAVIA
             this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemOpen = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemSave = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItemSaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparatorFile1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparatorFile2 = new System.Windows.Forms.ToolStripSeparator();
@@ -65,7 +64,6 @@ namespace PELDAVIA
             this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemOpen,
             this.toolStripMenuItemSave,
-            this.toolStripMenuItemSaveAs,
             this.toolStripSeparatorFile1,
             this.toolStripMenuItemPrint,
             this.toolStripSeparatorFile2,
@@ -86,12 +84,6 @@ namespace PELDAVIA
             this.toolStripMenuItemSave.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
             this.toolStripMenuItemSave.Text = "&Save";
             this.toolStripMenuItemSave.Click += new System.EventHandler(this.toolStripMenuItemSave_Click);
-            // 
-            // toolStripMenuItemSaveAs
-            // 
-            this.toolStripMenuItemSaveAs.Name = "toolStripMenuItemSaveAs";
-            this.toolStripMenuItemSaveAs.Text = "Save &As...";
-            this.toolStripMenuItemSaveAs.Click += new System.EventHandler(this.toolStripMenuItemSaveAs_Click);
             // 
             // toolStripSeparatorFile1
             // 
@@ -207,7 +199,6 @@ namespace PELDAVIA
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOpen;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSave;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSaveAs;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparatorFile1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemPrint;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparatorFile2;

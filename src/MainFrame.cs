@@ -364,28 +364,25 @@ namespace PELDAVIA
             updateTitle();
         }
 
+        /// <summary>
+        /// Writes the current file, and asks for a name when there is none.
+        /// </summary>
         private void toolStripMenuItemSave_Click(object sender, EventArgs e)
         {
-            if (_filePath == null)
+            string path = _filePath;
+            if (path == null)
             {
-                toolStripMenuItemSaveAs_Click(sender, e);
-            }
-            else
-            {
-                saveFile(_filePath);
-            }
-        }
-
-        private void toolStripMenuItemSaveAs_Click(object sender, EventArgs e)
-        {
-            using (SaveFileDialog dialog = new SaveFileDialog())
-            {
-                dialog.Filter = FILE_FILTER;
-                if (dialog.ShowDialog(this) == DialogResult.OK)
+                using (SaveFileDialog dialog = new SaveFileDialog())
                 {
-                    saveFile(dialog.FileName);
+                    dialog.Filter = FILE_FILTER;
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    path = dialog.FileName;
                 }
             }
+            saveFile(path);
         }
 
         /// <summary>
