@@ -15,6 +15,11 @@ namespace PELDAVIA
         /// </summary>
         private int _CurrentSortIndex = 1;
         private SortOrder _CurrentSortOrder = SortOrder.Ascending;
+
+        /// <summary>
+        /// True while Enabled changes (see OnEnabledChanged).
+        /// </summary>
+        private bool _EnabledChanging;
         
         /// <summary>
         /// FormMemoryBookのコンストラクタです
@@ -25,10 +30,26 @@ namespace PELDAVIA
         }
 
         /// <summary>
+        /// Mono calls Refresh when a dialog disables or enables the page; while Enabled changes,
+        /// Refresh only repaints, so a message box leaves what the page shows as it is.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            _EnabledChanging = true;
+            base.OnEnabledChanged(e);
+            _EnabledChanging = false;
+        }
+
+        /// <summary>
         /// 画面を描画します
         /// </summary>
         public override void Refresh()
         {
+            if (_EnabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             DataManager dataMan = YCE16Utility.GetDataManager();
             // Each call rebuilds every row from the data manager's list. No row state from the
             // previous call is kept except the sort column.

@@ -9,6 +9,11 @@ namespace PELDAVIA
     {
         private MemoryBookData _MemoryBookData;
 
+        /// <summary>
+        /// True while Enabled changes (see OnEnabledChanged).
+        /// </summary>
+        private bool _EnabledChanging;
+
         public FormMemoryBookEdit()
         {
             InitializeComponent();
@@ -35,9 +40,25 @@ namespace PELDAVIA
             }
         }
 
+        /// <summary>
+        /// Mono calls Refresh when a dialog disables or enables the page; while Enabled changes,
+        /// Refresh only repaints, so a message box leaves what the page shows as it is.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            _EnabledChanging = true;
+            base.OnEnabledChanged(e);
+            _EnabledChanging = false;
+        }
+
         //表示更新
         public override void Refresh()
         {
+            if (_EnabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             //データ取得
             DataManager dataManager = YCE16Utility.GetDataManager();
             MainFrame frm = this.ParentForm as MainFrame;

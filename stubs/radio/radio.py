@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the handheld airband radio, written for this project's tests and manual runs.
 It is not the radio's firmware: it only speaks the wire format written at the top of
-src/SerialManager.cs (see also CONTRACT "Wire format"), over a pseudo-terminal.
+src/SerialManager.cs, over a pseudo-terminal.
 
 Usage: python3 stubs/radio/radio.py LINK IMAGE [LOG]
   LINK   path of a symlink to the pty's slave (set COM Port to it); replaced if it exists

@@ -120,12 +120,17 @@ namespace PELDAVIA.Tests
             Assert.Equal("GROUND", grid.Rows[0].Cells[4].Value);
             Assert.Equal("GROUND", YCE16Utility.GetDataManager().GetMemoryBookData(0).TagName);
 
-            grid.Rows[0].Selected = true;
+            // The question box leaves the selection alone: the second of two entries is deleted.
+            YCE16Utility.GetDataManager().SetMemoryBookData(Entry(1, 1, 2, "119100", "BRAVO"));
+            book.Refresh();
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
             var texts = Ui.Answer(DialogResult.Yes, () => Ui.Find<Button>(book, "buttonMemoryBookDELETE").PerformClick());
             Assert.Equal(new[] { YCE16Resources.Dialog04_02, YCE16Resources.Dialog00_01 }, texts);
-            Assert.Equal(0, grid.Rows.Count);
-            Assert.Empty(tree.Nodes[2].Nodes);
-            Assert.False(YCE16Utility.GetDataManager().GetMemoryBookData(0).Enable);
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("1-001 GROUND", tree.Nodes[2].Nodes.Cast<TreeNode>().Single().Text);
+            Assert.True(YCE16Utility.GetDataManager().GetMemoryBookData(0).Enable);
+            Assert.False(YCE16Utility.GetDataManager().GetMemoryBookData(1).Enable);
         }
 
         [Fact]
@@ -142,6 +147,24 @@ namespace PELDAVIA.Tests
             Assert.Equal(new[] { YCE16Resources.Dialog04_03 }, texts);
             Assert.False(dm.GetMemoryBookData(0).Enable);
             Assert.Equal(1, dm.GetMemoryBookData(1).MemoryNo);
+        }
+
+        [Fact]
+        public void MemoryNumberLeftOutsideOneTo250IsPutBack()
+        {
+            _frame.SetSelectedNode(2);
+            Ui.Find<Button>(Ui.Page<FormMemoryBook>(_frame), "buttonMemoryBookNEW").PerformClick();
+            var edit = Ui.Page<FormMemoryBookEdit>(_frame);
+            var no = Ui.Find<MaskedTextBox>(edit, "textBoxMemoryBookEditMemoryNo");
+            var save = Ui.Find<Button>(edit, "buttonMemoryBookEditSAVE");
+            Ui.Find<TextBox>(edit, "textBoxMemoryBookEditTagName").Text = "TEST";
+            Ui.Find<FrequencyTextBox>(edit, "textBoxMemoryBookEditFrequency").Text = "118100";
+            no.Focus();
+            no.Text = "300";
+            save.Focus();
+            Assert.Equal("001", no.Text);
+            save.PerformClick();
+            Assert.Equal(1, YCE16Utility.GetDataManager().GetMemoryBookData(0).MemoryNo);
         }
 
         [Fact]
@@ -178,6 +201,7 @@ namespace PELDAVIA.Tests
             var texts = Ui.Answer(DialogResult.OK, () => Ui.Call(_frame, "treeViewMenu_BeforeSelect", tree, e));
             Assert.True(e.Cancel);
             Assert.Equal(new[] { YCE16Resources.Message00_01 }, texts);
+            Assert.Equal("GROUND", Ui.Find<TextBox>(edit, "textBoxMemoryBookEditTagName").Text);
             // CANCEL leaves without saving.
             Ui.Find<Button>(edit, "btn_cancel").PerformClick();
             Assert.True(Ui.Page<FormMemoryBook>(_frame).Visible);
