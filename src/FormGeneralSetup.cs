@@ -311,9 +311,13 @@ namespace PELDAVIA
             bool isNeedToWrite = this.resetDataManager(mode);
 
             // Offline reset: the image changes only in memory and nothing is sent to the radio.
+            // The completed message shows only when the new image was installed.
             if (!isReadFromRadio)
             {
-                MessageBox.Show(YCE16Resources.Dialog00_01, YCE16Resources.CaptionReset, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (isNeedToWrite)
+                {
+                    MessageBox.Show(YCE16Resources.Dialog00_01, YCE16Resources.CaptionReset, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
                 return;
             }
 

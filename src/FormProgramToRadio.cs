@@ -175,11 +175,12 @@ namespace PELDAVIA
         /// </summary>
         private void buttonProgramToRadioCancel_Click(object sender, EventArgs e)
         {
-            // レジスタ書き込みの中断
-            _waitEvent.Set();
-
             DialogResult = DialogResult.Cancel;
             Close();
+
+            // レジスタ書き込みの中断
+            // Close has asked the worker to cancel, so it sees the cancel when this wakes it.
+            _waitEvent.Set();
         }
 
         /// <summary>

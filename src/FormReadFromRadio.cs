@@ -134,10 +134,11 @@ namespace PELDAVIA
         /// </summary>
         private void buttonReadFromRadioCancel_Click(object sender, EventArgs e)
         {
-            _waitEvent.Set();
-
             DialogResult = DialogResult.Cancel;
             Close();
+
+            // Close has asked the worker to cancel, so it sees the cancel when this wakes it.
+            _waitEvent.Set();
         }
 
         /// <summary>

@@ -19,21 +19,17 @@ namespace PELDAVIA
         internal static int Compare(MemoryBookData x, MemoryBookData y)
         {
             int result = 0;
-            // Any two distinct entries compare as unequal: within one group, equal MemoryNo values
-            // still return -1, and a group of 10 or more always returns 1 first. This makes the
-            // comparer inconsistent (Compare(a, b) and Compare(b, a) can both be nonzero the same
-            // way), so List.Sort may order ties either way or, in .NET Framework, throw
-            // InvalidOperationException.
+            // Within one group, equal MemoryNo values still return -1, so two such entries order
+            // either way.
             if (Object.ReferenceEquals(x, y))
             {
                 return 0;
             }
-            // A null entry or one whose Group is 10 or more sorts after every valid entry. When
-            // both sides are in that range, x wins this check, so such entries have no stable
-            // order among themselves.
+            // A null entry or one whose Group is 10 or more sorts after every valid entry. Two
+            // such entries compare as equal.
             if (x == null || x.Group >= 10)
             {
-                return 1;
+                return (y == null || y.Group >= 10) ? 0 : 1;
             }
             if (y == null || y.Group >= 10)
             {
