@@ -11,8 +11,6 @@ using System.Drawing;
 
 using Microsoft.Win32;
 
-using PELDAVIA;
-
 #endregion
 
 namespace PELDAVIA

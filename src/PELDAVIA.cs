@@ -1,11 +1,4 @@
 using System;
-using PELDAVIA;
-using System.Net.NetworkInformation;
-using System.Resources;
-using System.Drawing.Text;
-using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Management;
 
 namespace PELDAVIA
 {
