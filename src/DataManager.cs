@@ -374,7 +374,7 @@ namespace PELDAVIA
         /// <summary>
         /// The group's name, "-" when it has none.
         /// </summary>
-        internal string GetGroupDataNameGroupName(byte group)
+        internal string GetGroupName(byte group)
         {
             return GetGroupNameData(group).GroupName;
         }

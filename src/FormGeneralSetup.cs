@@ -290,11 +290,11 @@ namespace PELDAVIA
                     if (diaResult == DialogResult.OK)
                     {
                         DataManager currentDataManager = YCE16Utility.GetDataManager();
-                        DataManager danager = formReadFromRadio.GetDataManager();
+                        DataManager readDataManager = formReadFromRadio.GetDataManager();
                         // The freshly read manager takes the session's destination, which selects
                         // the factory file.
-                        danager.CurrentDestination = currentDataManager.CurrentDestination;
-                        YCE16Utility.SetDataManager(danager);
+                        readDataManager.CurrentDestination = currentDataManager.CurrentDestination;
+                        YCE16Utility.SetDataManager(readDataManager);
                     }
                 }
                 else

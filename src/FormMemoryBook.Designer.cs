@@ -28,7 +28,7 @@ namespace PELDAVIA
             System.Windows.Forms.DataGridViewCellStyle headerCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle rowsCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle indexCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle flagCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle groupCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle noCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle frequencyCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle tagNameCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
@@ -36,7 +36,7 @@ namespace PELDAVIA
             System.Windows.Forms.DataGridViewCellStyle shiftCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.dataGridViewMemoryBook = new System.Windows.Forms.DataGridView();
             this.columnMemoryBookIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.columnMemoryBookFlag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnMemoryBookGroup = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnMemoryBookNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnMemoryBookFrequency = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnMemoryBookTagName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -68,7 +68,7 @@ namespace PELDAVIA
             this.dataGridViewMemoryBook.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridViewMemoryBook.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.columnMemoryBookIndex,
-            this.columnMemoryBookFlag,
+            this.columnMemoryBookGroup,
             this.columnMemoryBookNo,
             this.columnMemoryBookFrequency,
             this.columnMemoryBookTagName,
@@ -108,17 +108,17 @@ namespace PELDAVIA
             this.columnMemoryBookIndex.Visible = false;
             this.columnMemoryBookIndex.Width = 70;
             // 
-            // columnMemoryBookFlag
+            // columnMemoryBookGroup
             // 
-            flagCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            flagCellStyle.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.columnMemoryBookFlag.DefaultCellStyle = flagCellStyle;
-            this.columnMemoryBookFlag.HeaderText = "Group";
-            this.columnMemoryBookFlag.Name = "columnMemoryBookFlag";
-            this.columnMemoryBookFlag.ReadOnly = true;
-            this.columnMemoryBookFlag.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.columnMemoryBookFlag.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.columnMemoryBookFlag.Width = 60;
+            groupCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            groupCellStyle.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.columnMemoryBookGroup.DefaultCellStyle = groupCellStyle;
+            this.columnMemoryBookGroup.HeaderText = "Group";
+            this.columnMemoryBookGroup.Name = "columnMemoryBookGroup";
+            this.columnMemoryBookGroup.ReadOnly = true;
+            this.columnMemoryBookGroup.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.columnMemoryBookGroup.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.columnMemoryBookGroup.Width = 60;
             // 
             // columnMemoryBookNo
             // 
@@ -259,7 +259,7 @@ namespace PELDAVIA
         private System.Windows.Forms.Button buttonMemoryBookDELETE;
         private System.Windows.Forms.TextBox textBoxMemoryBookNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookIndex;
-        private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookFlag;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookGroup;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookFrequency;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMemoryBookTagName;

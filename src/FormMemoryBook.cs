@@ -101,8 +101,8 @@ namespace PELDAVIA
                 row.Cells[this.columnMemoryBookFrequency.Index].Style = row.DefaultCellStyle;
 
                 string group = dataMan.GetGroupNameData(mdata.Group).GroupName;
-                row.Cells[this.columnMemoryBookFlag.Index].Value = group;
-                row.Cells[this.columnMemoryBookFlag.Index].Style = row.DefaultCellStyle;
+                row.Cells[this.columnMemoryBookGroup.Index].Value = group;
+                row.Cells[this.columnMemoryBookGroup.Index].Style = row.DefaultCellStyle;
 
                 YCE16Utility.LocationFormatType locationFormat = (YCE16Utility.LocationFormatType)dataMan.GetData(DataManager.DataManagerID.LocationFormat);
                 row.Cells[this.columnMemoryBookNo.Index].Value = mdata.MemoryNo.ToString("000");
@@ -395,7 +395,7 @@ namespace PELDAVIA
             // ignored.
             if ((e.ColumnIndex != columnMemoryBookTagName.Index)
                 && (e.ColumnIndex != columnMemoryBookFrequency.Index)
-                && (e.ColumnIndex != columnMemoryBookFlag.Index))
+                && (e.ColumnIndex != columnMemoryBookGroup.Index))
             {
                 return;
             }

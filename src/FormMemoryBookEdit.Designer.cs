@@ -18,7 +18,7 @@ namespace PELDAVIA
         private void InitializeComponent()
         {
             this.labelMemoryBookEditFrequency = new System.Windows.Forms.Label();
-            this.labelMemoryBookEditFlag = new System.Windows.Forms.Label();
+            this.labelMemoryBookEditGroup = new System.Windows.Forms.Label();
             this.labelMemoryBookEditTagName = new System.Windows.Forms.Label();
             this.labelMemoryBookEditSCANMemory = new System.Windows.Forms.Label();
             this.labelMemoryBookEditShift = new System.Windows.Forms.Label();
@@ -45,15 +45,15 @@ namespace PELDAVIA
             this.labelMemoryBookEditFrequency.Text = "■ Frequency";
             this.labelMemoryBookEditFrequency.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // labelMemoryBookEditFlag
+            // labelMemoryBookEditGroup
             // 
-            this.labelMemoryBookEditFlag.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.labelMemoryBookEditFlag.Location = new System.Drawing.Point(15, 5);
-            this.labelMemoryBookEditFlag.Name = "labelMemoryBookEditFlag";
-            this.labelMemoryBookEditFlag.Size = new System.Drawing.Size(130, 35);
-            this.labelMemoryBookEditFlag.TabIndex = 3;
-            this.labelMemoryBookEditFlag.Text = "■ Group";
-            this.labelMemoryBookEditFlag.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelMemoryBookEditGroup.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.labelMemoryBookEditGroup.Location = new System.Drawing.Point(15, 5);
+            this.labelMemoryBookEditGroup.Name = "labelMemoryBookEditGroup";
+            this.labelMemoryBookEditGroup.Size = new System.Drawing.Size(130, 35);
+            this.labelMemoryBookEditGroup.TabIndex = 3;
+            this.labelMemoryBookEditGroup.Text = "■ Group";
+            this.labelMemoryBookEditGroup.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // labelMemoryBookEditTagName
             // 
@@ -221,7 +221,7 @@ namespace PELDAVIA
             this.Controls.Add(this.labelMemoryBookEditShift);
             this.Controls.Add(this.labelMemoryBookEditSCANMemory);
             this.Controls.Add(this.labelMemoryBookEditTagName);
-            this.Controls.Add(this.labelMemoryBookEditFlag);
+            this.Controls.Add(this.labelMemoryBookEditGroup);
             this.Controls.Add(this.labelMemoryBookEditFrequency);
             this.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -235,7 +235,7 @@ namespace PELDAVIA
         #endregion
 
         private System.Windows.Forms.Label labelMemoryBookEditFrequency;
-        private System.Windows.Forms.Label labelMemoryBookEditFlag;
+        private System.Windows.Forms.Label labelMemoryBookEditGroup;
         private System.Windows.Forms.Label labelMemoryBookEditTagName;
         private System.Windows.Forms.Label labelMemoryBookEditSCANMemory;
         private System.Windows.Forms.Label labelMemoryBookEditShift;

@@ -456,7 +456,7 @@ namespace PELDAVIA
 
         private static string getGroup(byte group)
         {
-            return YCE16Utility.GetDataManager().GetGroupDataNameGroupName(group);
+            return YCE16Utility.GetDataManager().GetGroupName(group);
         }
 
         private static string getShift(byte shift)
