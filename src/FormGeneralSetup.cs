@@ -53,7 +53,6 @@ namespace PELDAVIA
         /// </summary>
         private void setSoftKeyValues()
         {
-            DataManager dataManager = YCE16Utility.GetDataManager();
             Dictionary<int, string> SoftKeyList = new Dictionary<int, string>();
             foreach (KeyValuePair<int,string> kvp in YCE16Utility.SoftKey)
             {

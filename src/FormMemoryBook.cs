@@ -104,7 +104,6 @@ namespace PELDAVIA
                 row.Cells[this.columnMemoryBookGroup.Index].Value = group;
                 row.Cells[this.columnMemoryBookGroup.Index].Style = row.DefaultCellStyle;
 
-                YCE16Utility.LocationFormatType locationFormat = (YCE16Utility.LocationFormatType)dataMan.GetData(DataManager.DataManagerID.LocationFormat);
                 row.Cells[this.columnMemoryBookNo.Index].Value = mdata.MemoryNo.ToString("000");
                 row.Cells[this.columnMemoryBookScanMem.Index].Value = (YCE16Utility.SCANMemory)mdata.SCANMemory;
                 row.Cells[this.columnMemoryBookScanMem.Index].Style = row.DefaultCellStyle;

@@ -69,7 +69,7 @@ namespace PELDAVIA
             // With no saved print option, every section bit is set and all three sections print.
             // For example, a saved value of 0x03 prints Setup and Memory Book but not Weather
             // Channel.
-            int printOption = (int)0xffff;
+            int printOption = 0xffff;
             object tmp = YCE16Utility.GetRegistoryData(YCE16Utility.RegistoryDataType.PrintOption);
             if (tmp != null)
             {
@@ -495,7 +495,6 @@ namespace PELDAVIA
                 stb.Append(String.Format(" {0,-3}  ", data.MemoryNo.ToString("000")));
                 stb.Append(String.Format("{0,-7}  ", getFrequencyString(data.Frequency)));
                 stb.Append(String.Format("{0,-7}  ", getTagName(data.TagName)));
-                DataManager dataManager = YCE16Utility.GetDataManager();
                 // The cast to an enum does not check the value: an undefined value prints as its
                 // number, not a name.
                 stb.Append(String.Format("   {0,-3}    ", ((YCE16Utility.SCANMemory)data.SCANMemory).ToString()));
